@@ -1,0 +1,243 @@
+using UnityEngine;
+
+/// <summary>
+/// Feeds clues for the current story stage into the HintScript panel one at a time. Global variable
+/// 74 counts the clues already given in this stage, and popup 61 names the stage.
+/// </summary>
+public class BOEhint : MonoBehaviour {
+	bool _hint = true;
+	HintScript hint;
+	/// <summary>
+	/// Mirrors variable 74. Each clue writes i back into that variable, so the two must stay equal.
+	/// </summary>
+	int i;
+	// Use this for initialization
+	void Awake () {
+		hint = GetComponent<HintScript> ();
+	}
+
+	public void Interact(){
+		// i is realigned with the variable only here, when the variable reads 0.
+		if (AC.GlobalVariables.GetIntegerValue (74, true) == 0) {
+			i = 0;
+		}
+		// The panel opens on every press, even during the cooldown, so earlier clues can be
+		// reread.
+		hint.ShowHint ();
+
+		// timerdone is false while the cooldown started by the previous clue is still running. No
+		// new clue is added then.
+		if (!hint.timerdone) {
+			_hint = false;
+		} else {
+				_hint = true;
+		}
+
+		if (_hint) {
+		
+			// A stage name with no case below opens the panel without adding a clue.
+			switch (AC.GlobalVariables.GetPopupValue (61, true)) {
+			case "IntheCourtYard":
+			switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+			case 0:
+				// The first clue of a stage replaces the panel text, which clears clues from an
+				// earlier stage. Later clues are appended.
+				hint.HintText (" • I need to find out the key of main door.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("I need to pick the key from window glass.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 2:
+					hint.AddText ("I need to make some kind of hook.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+
+					break;
+				case 3:
+					hint.AddText ("Combine wire with shears to make a lockpick to open the mailbox.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+
+					break;
+				case 4:
+					hint.AddText ("Bind the mail box with the rope and cut the wire.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					// After the last clue the cooldown is cancelled. The counter is now past every
+					// case, so further presses only reopen the panel with all clues.
+					hint.timerdone = true;
+					break;
+				default:
+					break;
+				}
+				break;
+			
+			case "IntheMainHall":
+				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+				case 0:
+					hint.HintText (" • There is strange leaves machanism on the dining door.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("I need to find three missing leaves.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 2:
+					hint.AddText ("Find the broken leaves in trash and drawer.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 3:
+					hint.AddText ("Join broken leaf with epoxy steel adhesive.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 4:
+					hint.AddText ("Place the leaves in specific order to open the dining door.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 5:
+					hint.AddText ("I must play the piano with some help.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 6:
+					hint.AddText ("There is a knob on the right newel.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					hint.timerdone = true;
+					break;
+
+				}
+				break;
+			case "IntheDining":
+
+				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+				case 0:
+					hint.HintText (" • I need to find the iron rod.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("The glue is water solvent.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 2:
+					hint.AddText ("Hot water may be useful.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 3:
+					hint.AddText ("I need to put four dices in the left newel.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 4:
+					hint.AddText ("I must find missing dices in piano and the pond.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 5:
+					hint.AddText ("I must find missing dices in bedroom and the carvings.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 6:
+					hint.AddText ("I must find the code of dices in study.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 7:
+					hint.AddText ("I need to find a hidden way in the dining.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					hint.timerdone = true;
+					break;
+
+				}
+				break;
+			case "AfterDicePuzzle":
+
+				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+				case 0:
+					hint.HintText (" • I need to put four chess pieces in the right newel.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("I must find the chess pieces behind the painting and dining or study.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 2:
+					hint.AddText ("I must find the code of chess in the bedroom.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					hint.timerdone = true;
+					
+					break;
+				}
+				break;
+			case "AfterChessPuzzle":
+
+				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+				case 0:
+					hint.HintText (" • I must open the hidden way.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("I have to open the strange chest.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					hint.timerdone = true;
+				
+					break;
+				}
+				break;
+			case "IntheMonastery":
+				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
+				case 0:
+					hint.HintText (" • I have to go in to the monastery.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 1:
+					hint.AddText ("I need to make a torch.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 2:
+					hint.AddText ("I need widen the bars to go through.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					break;
+				case 3:
+					hint.AddText ("I must use chain and the iron ring.");
+					i++;
+					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					hint.timerdone = true;
+
+					break;
+
+				}
+
+
+				break;
+
+			
+
+
+			}
+		}
+
+	}
+}

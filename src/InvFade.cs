@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class InvFade : MonoBehaviour {
+
+	SpriteRenderer sprite;
+	bool fade;
+	float t =1.0f;
+	public float fadespeed = 0.01f;
+	void Start () {
+		sprite = GetComponent<SpriteRenderer> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	   if(fade)
+		{
+			// Per second: at 0.01, alpha reaches 0 after 100 seconds.
+			t -= fadespeed * Time.deltaTime;
+			sprite.color = new Color (1.0f, 1.0f, 1.0f, t);
+		}
+	}
+void fadeStart()
+
+{
+		fade = true;
+	}
+}
