@@ -98,10 +98,7 @@ namespace UnityEngine
 		{
 			switch (layerName) {
 			case "Default": return 0;
-			case "TransparentFX": return 1;
 			case "Ignore Raycast": return 2;
-			case "Water": return 4;
-			case "UI": return 5;
 			default: return -1;
 			}
 		}

@@ -141,7 +141,6 @@ namespace UnityEngine
 		public Vector3 position, eulerAngles;
 		public Vector3 localScale = new Vector3 (1, 1, 1);
 		public Transform parent { get; private set; }
-		public int childCount { get { return children.Count; } }
 		public Vector3 right { get { float z = eulerAngles.z / Mathf.Rad2Deg; return new Vector3 ((float)Math.Cos (z), (float)Math.Sin (z), 0); } }
 
 		public void Rotate (Vector3 eulers) { eulerAngles = eulerAngles + eulers; }
