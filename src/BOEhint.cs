@@ -17,10 +17,9 @@ public class BOEhint : MonoBehaviour {
 	}
 
 	public void Interact(){
-		// i is realigned with the variable only here, when the variable reads 0.
-		if (AC.GlobalVariables.GetIntegerValue (74, true) == 0) {
-			i = 0;
-		}
+		// i is realigned with the variable on every press, so a scene reload or a loaded save keeps
+		// the count.
+		i = AC.GlobalVariables.GetIntegerValue (74, true);
 		// The panel opens on every press, even during the cooldown, so earlier clues can be
 		// reread.
 		hint.ShowHint ();

@@ -5,6 +5,7 @@ public class CustomDrag : MonoBehaviour {
 	// Use this for initialization
 	public Moveable_Drag d1,d2,d3;
 	Moveable_Drag currentDrag;
+	Vector3 lastMouse;
 
 	void Start () {
 	
@@ -16,14 +17,14 @@ public class CustomDrag : MonoBehaviour {
 		}
 
 	void OnMouseDown(){
-	
+		lastMouse = Input.mousePosition;
 	}
 
 
 	void OnMouseDrag(){
-		// The mouse pixel position is used as Euler degrees, so each drag frame turns by an amount
-		// that depends on where the pointer is.
-		transform.Rotate(Input.mousePosition);
+		// The pointer's movement since the last frame, in pixels, is used as Euler degrees.
+		transform.Rotate(Input.mousePosition - lastMouse);
+		lastMouse = Input.mousePosition;
 
 	}
 

@@ -10,7 +10,7 @@ public class Fadeable : MonoBehaviour {
     [HideInInspector] public bool fade = false;
 	[HideInInspector] public FadeType fadetype;
 	protected SpriteRenderer sr;
-	private Vector3 scale;
+	protected Vector3 scale;
 
 	protected float alpha = 1f;
 	protected float speed = 3.0f;
@@ -47,11 +47,11 @@ public class Fadeable : MonoBehaviour {
 
 		if(fadetype == FadeType.fadeIn)
 		{
-			// Fade-in stops changing alpha once it passes 1, but fade itself stays set.
-			if(alpha > 1.0f)
+			// Fade-in stops once the sprite is fully opaque, but fade itself stays set.
+			if(sr.color.a >= 1.0f)
 				return;
 
-			sr.color = new Color(sr.color.r, sr.color.g, sr.color.b, alpha);
+			sr.color = new Color(sr.color.r, sr.color.g, sr.color.b, Mathf.Min(alpha, 1f));
 			alpha += Time.deltaTime * speed;
 		}
 				

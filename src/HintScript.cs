@@ -66,6 +66,7 @@ public class HintScript : MonoBehaviour {
 		canvas.GetComponent<CanvasGroup> ().alpha = 0;
 		canvas.SetActive (true);
 		fadeIn =true;
+		fadeOut =false;
 		// The clue text lives in the first child of the canvas's second child.
 		canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text = s;
 	}
@@ -75,6 +76,7 @@ public class HintScript : MonoBehaviour {
 		canvas.GetComponent<CanvasGroup> ().alpha = 0;
 		canvas.SetActive (true);
 		fadeIn =true;
+		fadeOut =false;
 		string temp = canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text;
 		canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text = temp+"\n • "+s;
 	}
@@ -86,6 +88,7 @@ public class HintScript : MonoBehaviour {
 		canvas.GetComponent<CanvasGroup> ().alpha = 0;
 		canvas.SetActive(true);
 		fadeIn =true;
+		fadeOut =false;
 		// Keeps Adventure Creator in the cutscene state while the panel is shown. HideMenu returns
 		// it to Normal.
 		AC.KickStarter.stateHandler.gameState = AC.GameState.Cutscene;

@@ -13,7 +13,7 @@ public class Pickable : Fadeable
 		if(fadetype == FadeType.fadeOut){
 			// While fading out, the sprite grows toward 1.2 times its scale.
 			if(sr.enabled)
-			transform.localScale = Vector2.Lerp(transform.localScale, transform.localScale * 1.2f, Time.deltaTime * speed);
+			transform.localScale = Vector2.Lerp(transform.localScale, scale * 1.2f, Time.deltaTime * speed);
 		}
 	}
 

@@ -31,15 +31,18 @@ public class EngineJobsTests : Scene
 	}
 
 	[Fact]
-	public void CustomDragTurnsByThePointerPosition ()
+	public void CustomDragTurnsByThePointerMovement ()
 	{
 		GameObject sword = new GameObject ("Sword");
 		sword.AddComponent<CustomDrag> ();
 		Engine.Step (0.1f);
-		Input.mousePosition = new Vector3 (10, 20, 30);
+		Input.mousePosition = new Vector3 (10, 20, 0);
+		sword.SendMessage ("OnMouseDown");
+		sword.SendMessage ("OnMouseDrag");
+		Input.mousePosition = new Vector3 (15, 27, 0);
 		sword.SendMessage ("OnMouseDrag");
 		sword.SendMessage ("OnMouseDrag");
-		Assert.Equal (new Vector3 (20, 40, 60), sword.transform.eulerAngles);
+		Assert.Equal (new Vector3 (5, 7, 0), sword.transform.eulerAngles);
 	}
 
 	[Fact]

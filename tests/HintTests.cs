@@ -56,6 +56,15 @@ public class HintTests : Scene
 	}
 
 	[Fact]
+	public void APressAfterAReloadOrLoadGoesOnFromTheSavedCount ()
+	{
+		GlobalVariables.SetPopupValue (61, "AfterDicePuzzle");
+		GlobalVariables.SetIntegerValue (74, 1);
+		Press ();
+		Assert.Equal (2, GlobalVariables.GetIntegerValue (74));
+	}
+
+	[Fact]
 	public void ANewStageReplacesTheTextAndAStageWithNoCluesOnlyOpensThePanel ()
 	{
 		Stage ("IntheCourtYard");
@@ -91,6 +100,18 @@ public class HintTests : Scene
 		Assert.True (hint.canvas.activeSelf);
 		Run (0.2f);
 		Assert.False (hint.canvas.activeSelf);
+
+		// Shown again, or given a clue, while still fading out: the panel stays.
+		hint.HideMenu ();
+		Run (0.2f);
+		hint.ShowHint ();
+		Run (0.8f);
+		Assert.True (hint.canvas.activeSelf);
+		hint.HideMenu ();
+		Run (0.2f);
+		hint.AddText ("clue");
+		Run (0.8f);
+		Assert.True (hint.canvas.activeSelf);
 
 		hint.HintText ("clue");
 		hint.ClearText ();

@@ -40,6 +40,7 @@ namespace UnityEngine
 		public static float Atan2 (float y, float x) { return (float)Math.Atan2 (y, x); }
 		public static float Cos (float f) { return (float)Math.Cos (f); }
 		public static float Round (float f) { return (float)Math.Round (f); }
+		public static float Min (float a, float b) { return Math.Min (a, b); }
 
 		public static float LerpAngle (float a, float b, float t)
 		{
