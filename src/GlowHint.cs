@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 
 public class GlowHint : MonoBehaviour {
-	float a;
+	float phase;
 	float alpha= 1f;
 	public bool glow = true;
 	// Use this for initialization
@@ -15,9 +15,9 @@ public class GlowHint : MonoBehaviour {
 	void Update () {
 		if (glow) {
 			GetComponent<Image> ().color = new Color (1f, 1f, 1f, alpha);
-			a += Time.deltaTime * 4;
+			phase += Time.deltaTime * 4;
 			// Alpha swings between 0.5 and 1.5, completing a cycle about every 1.57 s (2π / 4).
-			alpha = 1 + Mathf.Cos (a) * 0.5f;
+			alpha = 1 + Mathf.Cos (phase) * 0.5f;
 
 
 		} else {

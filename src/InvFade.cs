@@ -4,7 +4,7 @@ public class InvFade : MonoBehaviour {
 
 	SpriteRenderer sprite;
 	bool fade;
-	float t =1.0f;
+	float alpha =1.0f;
 	public float fadespeed = 0.01f;
 	void Start () {
 		sprite = GetComponent<SpriteRenderer> ();
@@ -15,8 +15,8 @@ public class InvFade : MonoBehaviour {
 	   if(fade)
 		{
 			// Per second: at 0.01, alpha reaches 0 after 100 seconds.
-			t -= fadespeed * Time.deltaTime;
-			sprite.color = new Color (1.0f, 1.0f, 1.0f, t);
+			alpha -= fadespeed * Time.deltaTime;
+			sprite.color = new Color (1.0f, 1.0f, 1.0f, alpha);
 		}
 	}
 void fadeStart()
