@@ -5,21 +5,22 @@ using UnityEngine;
 /// 74 counts the clues already given in this stage, and popup 61 names the stage.
 /// </summary>
 public class BOEhint : MonoBehaviour {
-	bool _hint = true;
+	bool clueAllowed = true;
 	HintScript hint;
 	/// <summary>
-	/// Mirrors variable 74. Each clue writes i back into that variable, so the two must stay equal.
+	/// Mirrors variable 74. Each clue writes cluesGiven back into that variable, so the two must stay
+	/// equal.
 	/// </summary>
-	int i;
+	int cluesGiven;
 	// Use this for initialization
 	void Awake () {
 		hint = GetComponent<HintScript> ();
 	}
 
 	public void Interact(){
-		// i is realigned with the variable on every press, so a scene reload or a loaded save keeps
-		// the count.
-		i = AC.GlobalVariables.GetIntegerValue (74, true);
+		// cluesGiven is realigned with the variable on every press, so a scene reload or a loaded save
+		// keeps the count.
+		cluesGiven = AC.GlobalVariables.GetIntegerValue (74, true);
 		// The panel opens on every press, even during the cooldown, so earlier clues can be
 		// reread.
 		hint.ShowHint ();
@@ -27,12 +28,12 @@ public class BOEhint : MonoBehaviour {
 		// timerdone is false while the cooldown started by the previous clue is still running. No
 		// new clue is added then.
 		if (!hint.timerdone) {
-			_hint = false;
+			clueAllowed = false;
 		} else {
-				_hint = true;
+				clueAllowed = true;
 		}
 
-		if (_hint) {
+		if (clueAllowed) {
 		
 			// A stage name with no case below opens the panel without adding a clue.
 			switch (AC.GlobalVariables.GetPopupValue (61, true)) {
@@ -42,30 +43,30 @@ public class BOEhint : MonoBehaviour {
 				// The first clue of a stage replaces the panel text, which clears clues from an
 				// earlier stage. Later clues are appended.
 				hint.HintText (" • I need to find out the key of main door.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("I need to pick the key from window glass.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 2:
 					hint.AddText ("I need to make some kind of hook.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 
 					break;
 				case 3:
 					hint.AddText ("Combine wire with shears to make a lockpick to open the mailbox.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 
 					break;
 				case 4:
 					hint.AddText ("Bind the mail box with the rope and cut the wire.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					// After the last clue the cooldown is cancelled. The counter is now past every
 					// case, so further presses only reopen the panel with all clues.
 					hint.timerdone = true;
@@ -79,38 +80,38 @@ public class BOEhint : MonoBehaviour {
 				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
 				case 0:
 					hint.HintText (" • There is strange leaves machanism on the dining door.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("I need to find three missing leaves.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 2:
 					hint.AddText ("Find the broken leaves in trash and drawer.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 3:
 					hint.AddText ("Join broken leaf with epoxy steel adhesive.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 4:
 					hint.AddText ("Place the leaves in specific order to open the dining door.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 5:
 					hint.AddText ("I must play the piano with some help.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 6:
 					hint.AddText ("There is a knob on the right newel.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					hint.timerdone = true;
 					break;
 
@@ -121,43 +122,43 @@ public class BOEhint : MonoBehaviour {
 				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
 				case 0:
 					hint.HintText (" • I need to find the iron rod.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("The glue is water solvent.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 2:
 					hint.AddText ("Hot water may be useful.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 3:
 					hint.AddText ("I need to put four dices in the left newel.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 4:
 					hint.AddText ("I must find missing dices in piano and the pond.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 5:
 					hint.AddText ("I must find missing dices in bedroom and the carvings.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 6:
 					hint.AddText ("I must find the code of dices in study.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 7:
 					hint.AddText ("I need to find a hidden way in the dining.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					hint.timerdone = true;
 					break;
 
@@ -168,18 +169,18 @@ public class BOEhint : MonoBehaviour {
 				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
 				case 0:
 					hint.HintText (" • I need to put four chess pieces in the right newel.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("I must find the chess pieces behind the painting and dining or study.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 2:
 					hint.AddText ("I must find the code of chess in the bedroom.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					hint.timerdone = true;
 					
 					break;
@@ -190,13 +191,13 @@ public class BOEhint : MonoBehaviour {
 				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
 				case 0:
 					hint.HintText (" • I must open the hidden way.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("I have to open the strange chest.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					hint.timerdone = true;
 				
 					break;
@@ -206,23 +207,23 @@ public class BOEhint : MonoBehaviour {
 				switch (AC.GlobalVariables.GetIntegerValue (74, true)) {
 				case 0:
 					hint.HintText (" • I have to go in to the monastery.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 1:
 					hint.AddText ("I need to make a torch.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 2:
 					hint.AddText ("I need widen the bars to go through.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					break;
 				case 3:
 					hint.AddText ("I must use chain and the iron ring.");
-					i++;
-					AC.GlobalVariables.SetIntegerValue (74, i, true);
+					cluesGiven++;
+					AC.GlobalVariables.SetIntegerValue (74, cluesGiven, true);
 					hint.timerdone = true;
 
 					break;
