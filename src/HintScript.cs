@@ -77,8 +77,7 @@ public class HintScript : MonoBehaviour {
 		canvas.SetActive (true);
 		fadeIn =true;
 		fadeOut =false;
-		string temp = canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text;
-		canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text = temp+"\n • "+s;
+		canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text += "\n • "+s;
 	}
 	public void ClearText(){
 		canvas.transform.GetChild (1).transform.GetChild (0).GetComponent<Text> ().text = string.Empty;
